@@ -295,6 +295,7 @@ namespace ObveTia
         public bool GetDataForMivinixMSN(NotifyIcon Obj_notifyicon)
         {
             bool bSucces = false;
+            mBoolOk = false;
 
             // The protocol file is needed to build the service below; without it the reader is not
             // touched.
@@ -633,6 +634,13 @@ namespace ObveTia
 
         public  void closeEidReader()
         {
+            mEidCard.CardInvalid -= new EventHandler(eidCard_CardInvalid);
+            mEidCard.CardInserted -= new EventHandler(eidCard_CardInserted);
+            mEidCard.CardError -= new EventHandler<EIDErrorEventArgs>(eidCard_CardError);
+            mEidCard.CardRemoved -= new EventHandler(eidCard_CardRemoved);
+            mEidCard.CardActivated -= new EventHandler(eidCard_CardActivated);
+            mEidCard.CardWaiting -= new EventHandler(eidCard_CardWaiting);
+            mEidCard.Clear();
         }
          #endregion
     }
