@@ -36,7 +36,6 @@ namespace ObveTia
             if (MyResp != null && MyResp.RersponseCode == ServiceRESP.cmdOK)
             {
                 DialogResult = DialogResult.OK;
-                Close();
             }
             else
             {
