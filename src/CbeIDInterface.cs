@@ -393,7 +393,7 @@ namespace ObveTia
 
                          MyResponse = mProtcol.ExecuteCommand_rConv(ServiceCMD.cmdCheckIfCardExists, "");
                          //it give us trough if registred card is found
-                         if (MyResponse.RersponseCode == ServiceRESP.cmdCardIsValidGo)
+                         if (MyResponse != null && MyResponse.RersponseCode == ServiceRESP.cmdCardIsValidGo)
                          { bCardGfound = true; };
                     }
 
@@ -402,7 +402,7 @@ namespace ObveTia
                     if (bCardGfound == false)
                     {
                         MyResponse = mProtcol.ExecuteCommand_rConv(ServiceCMD.cmdIsCardValid, "");
-                        if ( (MyResponse.RersponseCode == ServiceRESP.cmdCardIsValid) | (MyResponse.RersponseCode == ServiceRESP.cmdCardIsInExtend) )
+                        if ( MyResponse != null && ((MyResponse.RersponseCode == ServiceRESP.cmdCardIsValid) | (MyResponse.RersponseCode == ServiceRESP.cmdCardIsInExtend)) )
                         { bCardGfound = true; }
                     }
 
@@ -420,7 +420,7 @@ namespace ObveTia
                                 MyResponse = mProtcol.ExecuteCommand_rConv(ServiceCMD.cmdCheckIfParentIsValid, mParentInfo.NationalNumber);
                                 FrmMivinixMessage frm;
 
-                                if (MyResponse.RersponseCode == ServiceRESP.cmdParentIdIsRegistred)
+                                if (MyResponse != null && MyResponse.RersponseCode == ServiceRESP.cmdParentIdIsRegistred)
                                 {                                    
                                     frm = new FrmMivinixMessage(MessageActions.CardIsValidNow, mParentInfo.FirstName + " " + mParentInfo.LastName, false);
                                     frm.ShowDialog();
