@@ -47,17 +47,17 @@ namespace ObveTia
 
 
             // Document types 4 and 6 always count as kids, whatever the age.
-            if (mSourceObject.Identity.DocumentType == 4 || mSourceObject.Identity.DocumentType == 6) {
+            if (mSourceObject.Identity.DocumentType == 4 || mSourceObject.Identity.DocumentType == DocumentType.BELGIAN_KIDS_EID) {
                 mUserIsKids = true;
             }
             //An eID card of a user in the kids age range counts as kids
-            if (mSourceObject.Identity.DocumentType == 1 && mSourceObject.IsEIDCard() && (mAge >= mDefaulteID_Kids_Age_Min && mAge <= mDefaulteID_Kids_Age_Max)) {
+            if (mSourceObject.Identity.DocumentType == DocumentType.BELGIAN_EID && mSourceObject.IsEIDCard() && (mAge >= mDefaulteID_Kids_Age_Min && mAge <= mDefaulteID_Kids_Age_Max)) {
                 // Kids and full eID are never both set by this branch, but other document types
                 // leave both false.
                 mUserIsKids = true;
             } else {
                 //If not kids, check for ID-CARD
-                if (mSourceObject.Identity.DocumentType == 1 && mSourceObject.IsEIDCard()) {
+                if (mSourceObject.Identity.DocumentType == DocumentType.BELGIAN_EID && mSourceObject.IsEIDCard()) {
                     mUserIsFullEid = true;
                 }
             }
