@@ -41,7 +41,7 @@ namespace ObveTia
 
             // The card gives the birth date as yyyyMMdd; any other shape makes ParseExact throw,
             // so the card cannot be loaded.
-            DateTime AgeBirthday = DateTime.ParseExact(mSourceObject.Identity.BirthDate.ToString(), "yyyyMMdd", CultureInfo.InvariantCulture);
+            DateTime AgeBirthday = DateTime.ParseExact(mSourceObject.Identity.BirthDate, "yyyyMMdd", CultureInfo.InvariantCulture);
             // Age is fixed when the card is read, so an object kept past a birthday goes stale.
             mAge = CalculateAgeCorrect(AgeBirthday, DateTime.Today);
 

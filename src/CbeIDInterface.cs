@@ -311,11 +311,11 @@ namespace ObveTia
             }
             catch (Exception ex)
             {
-                if (ex.Message.ToString() != null)
+                if (ex.Message != null)
                 {
                     // Only this exact message, ignoring case, starts the installer. Any other init
                     // error is shown as it is and ends the call.
-                    if (ex.Message.ToString().ToLower() == "EID reader library is missing".ToLower())
+                    if (ex.Message.ToLower() == "EID reader library is missing".ToLower())
                     {
                         System.Windows.Forms.MessageBox.Show("U dient eerst de belgium eID software te installeren, klik op 'ok' om de installatie te starten.", "Eltavo eID Interface", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 
@@ -333,7 +333,7 @@ namespace ObveTia
                         return mBoolOk;
                     }
 
-                    System.Windows.Forms.MessageBox.Show("Volgende fout werd gevonden : " + ex.Message.ToString(), "Eltavo eID Interface", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    System.Windows.Forms.MessageBox.Show("Volgende fout werd gevonden : " + ex.Message, "Eltavo eID Interface", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     return mBoolOk;
                 }
             }

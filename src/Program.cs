@@ -75,7 +75,7 @@ namespace ObveTia
                     ObveTia.Properties.Settings.Default.Save();
                 }
             } catch (Exception ex) {
-                System.Diagnostics.Debug.WriteLine(ex.Message.ToString());
+                System.Diagnostics.Debug.WriteLine(ex.Message);
                 MessageBox.Show("Error reading configuration-file", "Mivinix SE PlugIN");
             }
         }

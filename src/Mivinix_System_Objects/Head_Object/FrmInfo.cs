@@ -13,7 +13,7 @@ namespace ObveTia.Mivinix_System_Objects.Head_Object
 		{
             this.InitializeComponent();
 
-            lblversion.Text = Application.ProductVersion.ToString();
+            lblversion.Text = Application.ProductVersion;
 
             lst_info.Items.Clear();
             // Sorted by full name, not by load order.
@@ -23,7 +23,7 @@ namespace ObveTia.Mivinix_System_Objects.Head_Object
             foreach (System.Reflection.Assembly ss in ro)
             {
 
-                lst_info.Items.Add(ss.FullName.ToString());
+                lst_info.Items.Add(ss.FullName);
             }
 		}
 
