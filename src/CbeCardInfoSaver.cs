@@ -25,8 +25,6 @@ namespace ObveTia
         {
             mFirstName = mSourceObject.Identity.FirstName1 + " " + mSourceObject.Identity.FirstName2;
             mLastName = mSourceObject.Identity.Surname;
-            mBirdthDate = mSourceObject.Identity.BirthDate;
-            // Overwrites the raw birth date from the line above with its short display form.
             mBirdthDate = CardDate.ToShortDateString(mSourceObject.Identity.BirthDate);
             mCardNumber = mSourceObject.Identity.CardNumber;
             mChipNumber = mSourceObject.Identity.ChipNumber;

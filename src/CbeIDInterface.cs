@@ -230,11 +230,9 @@ namespace ObveTia
 
                 if (mEidCard.Identity.DocumentType == DocumentType.BELGIAN_KIDS_EID  )
                 {
-                    int iAge = mDefaulteID_Kids_Age_Max;
-                    mParentInfo = null;
                     mParentInfo = new CbeCardInfoSaver(mEidCard);
 
-                    if (mParentInfo.Age > iAge)
+                    if (mParentInfo.Age > mDefaulteID_Kids_Age_Max)
                     {
                         //Ok now we get the pincode of the found card!
                         mCaptionPinToUse = mParentInfo.FirstName + " " + mParentInfo.LastName + " geef uw pincode op:";
@@ -416,7 +414,6 @@ namespace ObveTia
                         {
                             if (!String.IsNullOrEmpty(mParentInfo.NationalNumber))
                             {
-                                MyResponse = null;
                                 MyResponse = mProtcol.ExecuteCommand_rConv(ServiceCMD.cmdCheckIfParentIsValid, mParentInfo.NationalNumber);
                                 FrmMivinixMessage frm;
 
@@ -500,7 +497,6 @@ namespace ObveTia
 
                          if (mEidCard.Identity.DocumentType == DocumentType.BELGIAN_KIDS_EID)
                          {
-                             mParentInfo = null;
                              mParentInfo = new CbeCardInfoSaver(mEidCard);
                              //Ok now we get the pincode of the found card!
                              ShowExtraInfo(Obj_notifyicon, "Parent control - Pincode");
@@ -543,7 +539,6 @@ namespace ObveTia
                     return mBoolOk;
                 }
 
-                mUserImage = null;
                 mUserImage = MyCardInfo.CurrentCardImage;
 
             }
