@@ -166,17 +166,17 @@ namespace ObveTia
         /// </summary>
         private bool RegisterPreCheckWaitBeforeContinue()
         {
-            bool bSucces = false;
+            bool bCanceled = false;
 
             while (!mIdCardInserted)
             {
                 FrmMivinixMessage frmMessage = new FrmMivinixMessage(MessageActions.CardEidWaiting,"",true); //child
                 frmMessage.ShowDialog();
-                bSucces = frmMessage.ActionCanceld;
+                bCanceled = frmMessage.ActionCanceld;
                 frmMessage.Dispose();
                 frmMessage = null;
 
-                if (bSucces)
+                if (bCanceled)
                 {
                     return false;
                 }
@@ -558,15 +558,15 @@ namespace ObveTia
         /// </summary>
         public bool PrepareSystemForAction()
         {
-            String[] s = EIDCard.ListReaders();
+            String[] sReaders = EIDCard.ListReaders();
             bool bNoError = false;
             mComboBocReaders.Items.Clear();
 
             // A null list means no reader was found; an empty array counts as success and leaves
             // nothing selected.
-            if (s != null)
+            if (sReaders != null)
             {
-                mComboBocReaders.Items.AddRange(s);
+                mComboBocReaders.Items.AddRange(sReaders);
                 bNoError = true;
             }
             else

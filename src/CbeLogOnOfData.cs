@@ -29,7 +29,7 @@ namespace ObveTia
         /// </summary>
         public bool LogOnToServer()
         {
-            bool bBoolOffLine = false ;
+            bool bBoolOk = false ;
 
             if (mMyInternalProtcolUsage != null)
             {
@@ -40,17 +40,17 @@ namespace ObveTia
                 {
                     if (MyResp.RersponseCode == ServiceRESP.cmdOK)
                     {
-                        bBoolOffLine = true;
+                        bBoolOk = true;
                     }
                 }
             }
 
-            return bBoolOffLine;
+            return bBoolOk;
         }
 
         public bool LogOffFromServer()
         {
-            bool bBoolOffLine = false ;
+            bool bBoolOk = false ;
 
             if (mMyInternalProtcolUsage != null)
             {
@@ -61,12 +61,12 @@ namespace ObveTia
                 {
                     if (MyResp.RersponseCode == ServiceRESP.cmdOK)
                     {
-                        bBoolOffLine = true;
+                        bBoolOk = true;
                     }
                 }
             }
 
-            return bBoolOffLine;
+            return bBoolOk;
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace ObveTia
         /// </summary>
         public bool LogIsCityLicense()
         {
-            bool bBoolOffLine = false ;
+            bool bBoolOk = false ;
             
             if(mMyInternalProtcolUsage != null)
             {
@@ -86,21 +86,21 @@ namespace ObveTia
                      switch (MyResp.RersponseCode) {
 		                        
 		                       case ServiceRESP.cmdWifiIsCity:
-			                       bBoolOffLine = true;
+			                       bBoolOk = true;
 			                       break;
 		                        
 		                       case ServiceRESP.cmdWifiNotCity:
-			                       bBoolOffLine = false;
+			                       bBoolOk = false;
 			                       break;
 		                        
 		                       default:
-			                       bBoolOffLine = false;           
+			                       bBoolOk = false;           
 			                       break;
                      }
                 }
             }
 
-            return bBoolOffLine;
+            return bBoolOk;
         }
         #endregion
 

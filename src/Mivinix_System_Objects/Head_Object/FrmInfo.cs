@@ -18,12 +18,12 @@ namespace ObveTia.Mivinix_System_Objects.Head_Object
             lst_info.Items.Clear();
             // Sorted by full name, not by load order.
             lst_info.SortOrder = SortOrder.Ascending;
-            System.Reflection.Assembly[] ro = System.AppDomain.CurrentDomain.GetAssemblies();
+            System.Reflection.Assembly[] assemblies = System.AppDomain.CurrentDomain.GetAssemblies();
 
-            foreach (System.Reflection.Assembly ss in ro)
+            foreach (System.Reflection.Assembly assembly in assemblies)
             {
 
-                lst_info.Items.Add(ss.FullName);
+                lst_info.Items.Add(assembly.FullName);
             }
 		}
 
